@@ -1,0 +1,120 @@
+using System.IO.Ports;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using BribeNix.Properties;
+using Xunit;
+using static BribeNix.Tests.Window;
+
+namespace BribeNix.Tests
+{
+    public class DeviceTests
+    {
+        public DeviceTests()
+        {
+            Settings.Default.language = "English";
+        }
+
+        static JalsaZa Connect()
+        {
+            JalsaZa form = Open();
+            Get<ComboBox>(form, "comboBoxComPort").Text = Device.Port;
+            Click(form, "button1_Click");
+            return form;
+        }
+
+        static void AssertDisconnected(JalsaZa form)
+        {
+            Assert.False(Get<SerialPort>(form, "serialPort1").IsOpen);
+            Assert.Equal("Connect", Get<Button>(form, "buttConn").Text);
+            Assert.False(Get<GroupBox>(form, "settingsBox").Enabled);
+        }
+
+        [Fact]
+        public void ThePortListShowsTheDevice()
+        {
+            using (new Device())
+            using (JalsaZa form = Open())
+            {
+                Click(form, "comboBox1_DropDown");
+
+                Assert.Contains(Device.Port, Get<ComboBox>(form, "comboBoxComPort").Items.Cast<string>());
+            }
+        }
+
+        [Fact]
+        public void ConnectShowsTheDeviceData()
+        {
+            using (var device = new Device())
+            using (JalsaZa form = Connect())
+            {
+                Assert.Equal(new[] { 3, 5 }, device.Commands(2));
+                Assert.Equal("JalsaZa V1.0 ", Get<TextBox>(form, "textBoxFirmV").Text);
+                Assert.Equal("V1.2", Get<TextBox>(form, "textBoxBootV").Text);
+                Assert.Equal("15.3.2024", Get<TextBox>(form, "textBoxProDate").Text);
+                Assert.Equal("15.3.2026", Get<TextBox>(form, "textBoxWarrDate").Text);
+                Assert.Equal("JalsaZa V1.0 ", Get<TextBox>(form, "textBoxCurrentSoft").Text);
+                Assert.Equal("Disconnect", Get<Button>(form, "buttConn").Text);
+                Assert.True(Get<GroupBox>(form, "settingsBox").Enabled);
+            }
+        }
+
+        [Fact]
+        public void AnotherModelIsRefused()
+        {
+            using (var device = new Device(22))
+            using (JalsaZa form = Open())
+            {
+                Get<ComboBox>(form, "comboBoxComPort").Text = Device.Port;
+
+                Assert.Equal("The connected device is not a JalsaZa.", Message(Click(form, "button1_Click")));
+                Assert.Equal(new[] { 3, 5, 4 }, device.Commands(3));
+                AssertDisconnected(form);
+            }
+        }
+
+        [Fact]
+        public void APortThatCannotBeOpenedShowsTheErrorBox()
+        {
+            using (JalsaZa form = Open())
+            {
+                Assert.Equal("Error", Click(form, "button1_Click").Text);
+                AssertDisconnected(form);
+            }
+        }
+
+        [Fact]
+        public void DisconnectSendsFourAndResetsTheControls()
+        {
+            using (var device = new Device())
+            using (JalsaZa form = Connect())
+            {
+                Click(form, "button1_Click");
+
+                Assert.Equal(new[] { 3, 5, 4 }, device.Commands(3));
+                AssertDisconnected(form);
+            }
+        }
+
+        [Fact]
+        public void LeavingTheBootloaderWaitsMoreThan200Milliseconds()
+        {
+            using (var device = new Device())
+            using (JalsaZa form = Connect())
+            {
+                form.start = System.DateTime.Now;
+                Click(form, "buttonLeaveBoot_Click");
+                Assert.True(Get<SerialPort>(form, "serialPort1").IsOpen);
+
+                Thread.Sleep(250);
+                Click(form, "buttonLeaveBoot_Click");
+
+                Assert.Equal(new[] { 3, 5, 7 }, device.Commands(3));
+                Assert.Contains(Device.Port, Get<ComboBox>(form, "comboBoxComPort").Items.Cast<string>());
+                Assert.Equal("", Get<ComboBox>(form, "comboBoxComPort").Text);
+                Assert.False(Get<Button>(form, "buttonLeaveBoot").Enabled);
+                AssertDisconnected(form);
+            }
+        }
+    }
+}
