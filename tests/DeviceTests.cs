@@ -15,14 +15,6 @@ namespace BribeNix.Tests
             Settings.Default.language = "English";
         }
 
-        static JalsaZa Connect()
-        {
-            JalsaZa form = Open();
-            Get<ComboBox>(form, "comboBoxComPort").Text = Device.Port;
-            Click(form, "button1_Click");
-            return form;
-        }
-
         static void AssertDisconnected(JalsaZa form)
         {
             Assert.False(Get<SerialPort>(form, "serialPort1").IsOpen);
@@ -46,8 +38,9 @@ namespace BribeNix.Tests
         public void ConnectShowsTheDeviceData()
         {
             using (var device = new Device())
-            using (JalsaZa form = Connect())
+            using (JalsaZa form = Open())
             {
+                Connect(form);
                 Assert.Equal(new[] { 3, 5 }, device.Commands(2));
                 Assert.Equal("JalsaZa V1.0 ", Get<TextBox>(form, "textBoxFirmV").Text);
                 Assert.Equal("V1.2", Get<TextBox>(form, "textBoxBootV").Text);
@@ -65,9 +58,7 @@ namespace BribeNix.Tests
             using (var device = new Device(22))
             using (JalsaZa form = Open())
             {
-                Get<ComboBox>(form, "comboBoxComPort").Text = Device.Port;
-
-                Assert.Equal("The connected device is not a JalsaZa.", Message(Click(form, "button1_Click")));
+                Assert.Equal("The connected device is not a JalsaZa.", Message(Connect(form)));
                 Assert.Equal(new[] { 3, 5, 4 }, device.Commands(3));
                 AssertDisconnected(form);
             }
@@ -87,8 +78,9 @@ namespace BribeNix.Tests
         public void DisconnectSendsFourAndResetsTheControls()
         {
             using (var device = new Device())
-            using (JalsaZa form = Connect())
+            using (JalsaZa form = Open())
             {
+                Connect(form);
                 Click(form, "button1_Click");
 
                 Assert.Equal(new[] { 3, 5, 4 }, device.Commands(3));
@@ -100,8 +92,9 @@ namespace BribeNix.Tests
         public void LeavingTheBootloaderWaitsMoreThan200Milliseconds()
         {
             using (var device = new Device())
-            using (JalsaZa form = Connect())
+            using (JalsaZa form = Open())
             {
+                Connect(form);
                 form.start = System.DateTime.Now;
                 Click(form, "buttonLeaveBoot_Click");
                 Assert.True(Get<SerialPort>(form, "serialPort1").IsOpen);

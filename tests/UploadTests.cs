@@ -37,12 +37,6 @@ namespace BribeNix.Tests
             });
         }
 
-        static void Connect(JalsaZa form)
-        {
-            Get<ComboBox>(form, "comboBoxComPort").Text = Device.Port;
-            Click(form, "button1_Click");
-        }
-
         [Fact]
         public void ChoosingAFileShowsItsModelVersionAndMode()
         {

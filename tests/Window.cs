@@ -22,6 +22,15 @@ namespace BribeNix.Tests
             return form;
         }
 
+        /// <summary>
+        /// Connects to the device stand-in; returns the dialog that the connect opened, or null.
+        /// </summary>
+        public static Form Connect(JalsaZa form)
+        {
+            Get<ComboBox>(form, "comboBoxComPort").Text = Device.Port;
+            return Click(form, "button1_Click");
+        }
+
         public static T Get<T>(JalsaZa form, string field)
         {
             return (T)typeof(JalsaZa).GetField(field, Members).GetValue(form);
