@@ -1,13 +1,11 @@
+// Stands in for a JalsaZa device in its bootloader: speaks its serial protocol on standard input and
+// output, writes an uploaded image to the file named first on the command line and plays the model named
+// second (21 when none is given). Each command is logged to standard error.
 using System;
 using System.IO;
 
 namespace JalsaZaDevice
 {
-    /// <summary>
-    /// Stands in for a JalsaZa device in its bootloader: speaks its serial protocol on standard input
-    /// and output, writes an uploaded image to the file named first on the command line and plays the
-    /// model named second (21 when none is given). Each command is logged to standard error.
-    /// </summary>
     static class Program
     {
         static Stream input = Console.OpenStandardInput();
