@@ -101,8 +101,12 @@ namespace BribeNix
                     // Reply layout as used below: bytes 2-4 are the production day, month and year
                     // since 2000; bytes 5-7 are the same for the warranty; 9 is the firmware
                     // version, 10 the release mode, 11 the bootloader version and 12 the model.
+                    // It may come in several parts; when none comes for a second, Read throws a
+                    // TimeoutException that the catch below shows.
                     byte[] dataReceive = new byte[13];
-                    serialPort1.Read(dataReceive, 0, 13);
+                    serialPort1.ReadTimeout = 1000;
+                    for (int received = 0; received < 13; )
+                        received += serialPort1.Read(dataReceive, received, 13 - received);
 
                     string FirmVersionMode;
                     if (dataReceive[10] == 1)

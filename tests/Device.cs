@@ -17,10 +17,13 @@ namespace BribeNix.Tests
         readonly Process socat;
         string log = "";
 
-        public Device(int model = 21)
+        /// <summary>
+        /// A device of that model that sends its reply to 5 in two parts, each after the pause in milliseconds.
+        /// </summary>
+        public Device(int model = 21, int pause = 0)
         {
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "JalsaZaDevice.exe");
-            socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + Port + " EXEC:\"mono " + exe + " " + ImageFile + " " + model + "\"")
+            socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + Port + " EXEC:\"mono " + exe + " " + ImageFile + " " + model + " " + pause + "\"")
             {
                 UseShellExecute = false,
                 RedirectStandardError = true

@@ -37,7 +37,7 @@ namespace BribeNix.Tests
         [Fact]
         public void ConnectShowsTheDeviceData()
         {
-            using (var device = new Device())
+            using (var device = new Device(21, 100))
             using (JalsaZa form = Open())
             {
                 Connect(form);
@@ -65,13 +65,16 @@ namespace BribeNix.Tests
         }
 
         [Fact]
-        public void APortThatCannotBeOpenedShowsTheErrorBox()
+        public void APortThatCannotBeOpenedOrADeviceThatDoesNotReplyShowsTheErrorBox()
         {
             using (JalsaZa form = Open())
             {
                 Assert.Equal("Error", Click(form, "button1_Click").Text);
                 AssertDisconnected(form);
             }
+            using (new Device(21, 3000))
+            using (JalsaZa form = Open())
+                Assert.Equal("Error", Connect(form).Text);
         }
 
         [Fact]

@@ -1,8 +1,10 @@
 // Stands in for a JalsaZa device in its bootloader: speaks its serial protocol on standard input and
 // output, writes an uploaded image to the file named first on the command line and plays the model named
-// second (21 when none is given). Each command is logged to standard error.
+// second (21 when none is given). The reply to 5 goes out in two parts, each after the pause in
+// milliseconds named third (none when none is given). Each command is logged to standard error.
 using System;
 using System.IO;
+using System.Threading;
 
 namespace JalsaZaDevice
 {
@@ -14,6 +16,7 @@ namespace JalsaZaDevice
         {
             string imageFile = args.Length > 0 ? args[0] : "firmware.img";
             byte model = args.Length > 1 ? Convert.ToByte(args[1]) : (byte)21;
+            int pause = args.Length > 2 ? Convert.ToInt32(args[2]) : 0;
             byte version = 10;
             byte mode = 1;
             byte bootloader = 12;
@@ -38,8 +41,12 @@ namespace JalsaZaDevice
                     reply[10] = mode;
                     reply[11] = bootloader;
                     reply[12] = model;
-                    output.Write(reply, 0, reply.Length);
-                    output.Flush();
+                    for (int part = 0; part < 2; part++)
+                    {
+                        Thread.Sleep(pause);
+                        output.Write(reply, part * 6, part == 0 ? 6 : 7);
+                        output.Flush();
+                    }
                 }
                 else if (command == 2)
                 {
