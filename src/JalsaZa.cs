@@ -213,10 +213,11 @@ namespace BribeNix
                 buttonFirmware.Enabled = true;
                 textBoxFirmware.Text = openBin.FileName;
 
-                FileStream source = new FileStream(openBin.FileName, FileMode.Open);
+                FileStream source = new FileStream(openBin.FileName, FileMode.Open, FileAccess.Read);
                 int len = (int)source.Length;
                 byte[] data = new byte[len];
                 source.Read(data, 0, len);
+                source.Close();
 
                 // After this, len indexes the trailer start. For a 1000-byte file the trailer is
                 // bytes 996-999 and the model is byte 997.
@@ -249,7 +250,6 @@ namespace BribeNix
                     FlashModelString = "Unknown";
 
                 textBoxNewSoft.Text = FlashModelString + " V" + Convert.ToString(data[len + 2] / 10) + "." + Convert.ToString(data[len + 2] % 10) +" "+ FirmVersionModeString;
-                source.Close();
             }
         }
 
@@ -262,10 +262,11 @@ namespace BribeNix
         {
             if (serialPort1.IsOpen == true)
             {
-                FileStream source = new FileStream(openBin.FileName, FileMode.Open);
+                FileStream source = new FileStream(openBin.FileName, FileMode.Open, FileAccess.Read);
                 int len = (int)source.Length;
                 byte[] data = new byte[len];
                 source.Read(data, 0, len);
+                source.Close();
 
                 // data[len - 3] is the same trailer model byte that buttBrowse_Click reads as
                 // data[len + 1] after subtracting 4.
@@ -316,7 +317,6 @@ namespace BribeNix
                     textBoxCurrentSoft.Text = textBoxNewSoft.Text;
                     textBoxFirmV.Text = textBoxNewSoft.Text;
                     textBoxNewSoft.Text = "";
-                    source.Close();
                     buttonFirmware.Enabled = false;
                     buttonLeaveBoot.Enabled = true;
                     // Restarts the 200 ms delay before the device can be told to leave the
@@ -326,7 +326,6 @@ namespace BribeNix
                 else
                 {
                     MessageBox.Show(resour.GetString("messageBoxWrongFile"));
-                    source.Close();
                 }
             }
             else

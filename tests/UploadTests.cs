@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -52,30 +53,46 @@ namespace BribeNix.Tests
             File.Delete(file);
         }
 
+        /// <summary>
+        /// Makes the file read-only (chattr +i, as root may write to any file) or writable again (-i).
+        /// </summary>
+        static void ReadOnly(string file, string attribute)
+        {
+            Process.Start("chattr", attribute + " " + file).WaitForExit();
+        }
+
         [Theory]
         [InlineData(996)]
         [InlineData(256)]
         public void UploadSendsTheImageAndTheNewVersion(int imageLength)
         {
             string file = FirmwareFile(imageLength, 21, 24, 2);
-            using (var device = new Device())
-            using (JalsaZa form = Open())
+            ReadOnly(file, "+i");
+            try
             {
-                Connect(form);
-                Choose(form, file);
+                using (var device = new Device())
+                using (JalsaZa form = Open())
+                {
+                    Connect(form);
+                    Choose(form, file);
 
-                Assert.Null(Click(form, "buttonUploadClick"));
+                    Assert.Null(Click(form, "buttonUploadClick"));
 
-                Assert.Equal(new[] { 3, 5, 2, 6 }, device.Commands(4));
-                Assert.Equal(File.ReadAllBytes(file).Take(imageLength), File.ReadAllBytes(device.ImageFile));
-                Assert.Equal(100, Get<ProgressBar>(form, "progressBar1").Value);
-                Assert.Equal("Firmware written.", Get<Label>(form, "labelFlashDone").Text);
-                Assert.Equal("JalsaZa V2.4 BETA", Get<TextBox>(form, "textBoxCurrentSoft").Text);
-                Click(form, "button1_Click");
-                Click(form, "button1_Click");
-                Assert.Equal("JalsaZa V2.4 BETA", Get<TextBox>(form, "textBoxFirmV").Text);
+                    Assert.Equal(new[] { 3, 5, 2, 6 }, device.Commands(4));
+                    Assert.Equal(File.ReadAllBytes(file).Take(imageLength), File.ReadAllBytes(device.ImageFile));
+                    Assert.Equal(100, Get<ProgressBar>(form, "progressBar1").Value);
+                    Assert.Equal("Firmware written.", Get<Label>(form, "labelFlashDone").Text);
+                    Assert.Equal("JalsaZa V2.4 BETA", Get<TextBox>(form, "textBoxCurrentSoft").Text);
+                    Click(form, "button1_Click");
+                    Click(form, "button1_Click");
+                    Assert.Equal("JalsaZa V2.4 BETA", Get<TextBox>(form, "textBoxFirmV").Text);
+                }
             }
-            File.Delete(file);
+            finally
+            {
+                ReadOnly(file, "-i");
+                File.Delete(file);
+            }
         }
 
         [Fact]
