@@ -430,6 +430,7 @@ namespace BribeNix
                 comboBoxComPort.Text = "";
                 buttonFirmware.Enabled = false;
                 settingsBox.Enabled = false;
+                comboBoxLanguage.Enabled = true;
                 buttConn.Text = resour.GetString("buttConnect");
                 serialPort1.Close();
                 buttonLeaveBoot.Enabled = false;
