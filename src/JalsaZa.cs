@@ -367,7 +367,10 @@ namespace BribeNix
             // combo box with no selection.
             langFlag = comboBoxLanguage.SelectedIndex;
             // The controls are cleared and re-created under the new UI culture so that
-            // ApplyResources loads the localized texts and layout.
+            // ApplyResources loads the localized texts and layout; the old ones are disposed at
+            // the end.
+            Control[] oldControls = new Control[this.Controls.Count];
+            this.Controls.CopyTo(oldControls, 0);
             this.Controls.Clear();
 
             if (comboBoxLanguage.SelectedIndex == 0){
@@ -406,6 +409,12 @@ namespace BribeNix
                     break;
             }
 
+            // The language only changes while disconnected, so the new controls start that way.
+            settingsBox.Enabled = false;
+            buttonFirmware.Enabled = false;
+            buttonLeaveBoot.Enabled = false;
+            foreach (Control control in oldControls)
+                control.Dispose();
         }
 
         

@@ -26,6 +26,8 @@ namespace BribeNix.Tests
                     Assert.Equal("Einstellungen", Get<TabPage>(form, "tabPage3").Text);
                     Assert.Equal(new System.Drawing.Point(213, 10), Get<Button>(form, "buttConn").Location);
                     Assert.Equal("German", Get<ComboBox>(form, "comboBoxLanguage").Text);
+                    Assert.False(Get<Button>(form, "buttonFirmware").Enabled);
+                    Assert.False(Get<Button>(form, "buttonLeaveBoot").Enabled);
                     Assert.Equal("Kein Gerät verbunden.", Message(Click(form, "buttonUploadClick")));
                 }
                 Settings.Default.Reload();

@@ -27,6 +27,7 @@ namespace BribeNix.Tests
                 Assert.NotNull(Get<PictureBox>(form, "pictureBox1").Image);
                 Assert.False(Get<GroupBox>(form, "settingsBox").Enabled);
                 Assert.False(Get<Button>(form, "buttonFirmware").Enabled);
+                Assert.False(Get<Button>(form, "buttonLeaveBoot").Enabled);
             }
         }
     }
