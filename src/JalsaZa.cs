@@ -17,8 +17,7 @@ namespace BribeNix
         int flash_model;
 
         /// <summary>
-        /// Command bytes for the device. The handlers write the same values as literals: 3 and 5 on
-        /// connect, 4 on disconnect, 2 before an upload, 6 after it and 7 to leave the bootloader.
+        /// Command bytes for the device.
         /// </summary>
         private static class VCP_adress
         {
@@ -91,9 +90,9 @@ namespace BribeNix
                     comboBoxLanguage.Enabled = false;
                     settingsBox.Enabled = true;
                     
-                    byte[] data = new byte[1] { 3 };
+                    byte[] data = new byte[1] { VCP_adress.MENU_1 };
                     serialPort1.Write(data, 0, 1);
-                    byte[] data2 = new byte[1] { 5 };
+                    byte[] data2 = new byte[1] { VCP_adress.FLASH_DATA };
                     serialPort1.Write(data2, 0, 1);
 
                     Thread.Sleep(1);
@@ -157,7 +156,7 @@ namespace BribeNix
                         
                         // Any other model is sent the disconnect byte and the UI is reset to the
                         // disconnected state before the port closes.
-                        byte[] data3 = new byte[1] { 4 };
+                        byte[] data3 = new byte[1] { VCP_adress.MENU_2 };
                         serialPort1.Write(data3, 0, 1);
                         buttonFirmware.Enabled = false;
                         settingsBox.Enabled = false;
@@ -180,7 +179,7 @@ namespace BribeNix
             {
                 // Sends the disconnect byte while the port is still open, then resets the
                 // controls.
-                byte[] data = new byte[1] {4};
+                byte[] data = new byte[1] { VCP_adress.MENU_2 };
                 serialPort1.Write(data, 0, 1);
                 buttonFirmware.Enabled = false;
                 settingsBox.Enabled = false;
@@ -287,7 +286,7 @@ namespace BribeNix
                     var b = new Byte[a.Length * 4];
                     Buffer.BlockCopy(a, 0, b, 0, b.Length);
 
-                    byte[] data1 = new byte[1] { 2 };
+                    byte[] data1 = new byte[1] { VCP_adress.PROGRAM };
                     serialPort1.Write(data1, 0, 1);
                     serialPort1.Write(b, 0, 8);
 
@@ -310,7 +309,7 @@ namespace BribeNix
                     labelFlashDone.Text = resour.GetString("writeFlashDone");
                     // The trailer's version and mode bytes are sent after the image, so the device
                     // gets the same values the new-software box shows.
-                    byte[] data2 = new byte[3] { 6, data[len + 2], data[len + 3] };
+                    byte[] data2 = new byte[3] { VCP_adress.WRITE_SOFT, data[len + 2], data[len + 3] };
                     serialPort1.Write(data2, 0, 3);
                     textBoxFirmware.Text = "";
                     //SOFTWARE
@@ -428,7 +427,7 @@ namespace BribeNix
             
             if ((int)timeItTook.TotalMilliseconds > 200)
             {
-                byte[] data = new byte[1] { 7 };
+                byte[] data = new byte[1] { VCP_adress.LEAVE_BOOT };
                 serialPort1.Write(data, 0, 1);
                 // The port list is reloaded because the device may present a different port once
                 // it leaves the bootloader.
