@@ -90,10 +90,8 @@ namespace BribeNix
                     comboBoxLanguage.Enabled = false;
                     settingsBox.Enabled = true;
                     
-                    byte[] data = new byte[1] { VCP_adress.MENU_1 };
-                    serialPort1.Write(data, 0, 1);
-                    byte[] data2 = new byte[1] { VCP_adress.FLASH_DATA };
-                    serialPort1.Write(data2, 0, 1);
+                    serialPort1.Write(new byte[1] { VCP_adress.MENU_1 }, 0, 1);
+                    serialPort1.Write(new byte[1] { VCP_adress.FLASH_DATA }, 0, 1);
 
                     Thread.Sleep(1);
 
@@ -156,8 +154,7 @@ namespace BribeNix
                         
                         // Any other model is sent the disconnect byte and the UI is reset to the
                         // disconnected state before the port closes.
-                        byte[] data3 = new byte[1] { VCP_adress.MENU_2 };
-                        serialPort1.Write(data3, 0, 1);
+                        serialPort1.Write(new byte[1] { VCP_adress.MENU_2 }, 0, 1);
                         buttonFirmware.Enabled = false;
                         settingsBox.Enabled = false;
                         buttonLeaveBoot.Enabled = false;
@@ -179,8 +176,7 @@ namespace BribeNix
             {
                 // Sends the disconnect byte while the port is still open, then resets the
                 // controls.
-                byte[] data = new byte[1] { VCP_adress.MENU_2 };
-                serialPort1.Write(data, 0, 1);
+                serialPort1.Write(new byte[1] { VCP_adress.MENU_2 }, 0, 1);
                 buttonFirmware.Enabled = false;
                 settingsBox.Enabled = false;
                 buttonLeaveBoot.Enabled = false;
@@ -286,8 +282,7 @@ namespace BribeNix
                     var b = new Byte[a.Length * 4];
                     Buffer.BlockCopy(a, 0, b, 0, b.Length);
 
-                    byte[] data1 = new byte[1] { VCP_adress.PROGRAM };
-                    serialPort1.Write(data1, 0, 1);
+                    serialPort1.Write(new byte[1] { VCP_adress.PROGRAM }, 0, 1);
                     serialPort1.Write(b, 0, 8);
 
                     for (uint i = 0; i < pages; i++)
@@ -309,8 +304,7 @@ namespace BribeNix
                     labelFlashDone.Text = resour.GetString("writeFlashDone");
                     // The trailer's version and mode bytes are sent after the image, so the device
                     // gets the same values the new-software box shows.
-                    byte[] data2 = new byte[3] { VCP_adress.WRITE_SOFT, data[len + 2], data[len + 3] };
-                    serialPort1.Write(data2, 0, 3);
+                    serialPort1.Write(new byte[3] { VCP_adress.WRITE_SOFT, data[len + 2], data[len + 3] }, 0, 3);
                     textBoxFirmware.Text = "";
                     //SOFTWARE
                     textBoxCurrentSoft.Text = textBoxNewSoft.Text;
@@ -338,10 +332,8 @@ namespace BribeNix
         /// </summary>
         private void comboBox1_DropDown(object sender, EventArgs e)
         {
-            string[] ArrayComPortsNames = null;
-            ArrayComPortsNames = SerialPort.GetPortNames();
             this.comboBoxComPort.Items.Clear();
-            this.comboBoxComPort.Items.AddRange(ArrayComPortsNames);
+            this.comboBoxComPort.Items.AddRange(SerialPort.GetPortNames());
         }
 
         private void language_dd(object sender, EventArgs e)
@@ -427,14 +419,11 @@ namespace BribeNix
             
             if ((int)timeItTook.TotalMilliseconds > 200)
             {
-                byte[] data = new byte[1] { VCP_adress.LEAVE_BOOT };
-                serialPort1.Write(data, 0, 1);
+                serialPort1.Write(new byte[1] { VCP_adress.LEAVE_BOOT }, 0, 1);
                 // The port list is reloaded because the device may present a different port once
                 // it leaves the bootloader.
-                string[] ArrayComPortsNames = null;
-                ArrayComPortsNames = SerialPort.GetPortNames();
                 this.comboBoxComPort.Items.Clear();
-                this.comboBoxComPort.Items.AddRange(ArrayComPortsNames);
+                this.comboBoxComPort.Items.AddRange(SerialPort.GetPortNames());
                 comboBoxComPort.Text = "";
                 buttonFirmware.Enabled = false;
                 settingsBox.Enabled = false;
