@@ -285,9 +285,9 @@ namespace BribeNix
                     serialPort1.Write(new byte[1] { VCP_adress.PROGRAM }, 0, 1);
                     serialPort1.Write(b, 0, 8);
 
-                    for (uint i = 0; i < pages; i++)
+                    for (int i = 0; i < pages; i++)
                     {
-                        serialPort1.Write(data, 64 * ((int)i), 64);
+                        serialPort1.Write(data, 64 * i, 64);
                         // The percentage is i * (100 / pages), so the bar stays below 100 until it
                         // is set after the loop.
                         progressBar1.Value = (int)(i * (100f / pages));
@@ -296,7 +296,7 @@ namespace BribeNix
 
                     // The remainder page is only sent when the length is not a multiple of 64.
                     if (lastPage > 0)
-                        serialPort1.Write(data, 64 * (pages), lastPage);
+                        serialPort1.Write(data, 64 * pages, lastPage);
 
                     Thread.Sleep(1);
 
