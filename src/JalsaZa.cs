@@ -277,13 +277,13 @@ namespace BribeNix
                     int lastPage = len % 64;
                     // The header is two ints copied as 8 bytes in machine byte order: the image
                     // length followed by zero.
-                    int[] a = { len, 0 };
+                    int[] header = { len, 0 };
 
-                    var b = new Byte[a.Length * 4];
-                    Buffer.BlockCopy(a, 0, b, 0, b.Length);
+                    var headerBytes = new Byte[header.Length * 4];
+                    Buffer.BlockCopy(header, 0, headerBytes, 0, headerBytes.Length);
 
                     serialPort1.Write(new byte[1] { VCP_adress.PROGRAM }, 0, 1);
-                    serialPort1.Write(b, 0, 8);
+                    serialPort1.Write(headerBytes, 0, 8);
 
                     for (int i = 0; i < pages; i++)
                     {
