@@ -13,7 +13,7 @@ namespace BribeNix
     public partial class JalsaZa : Form
     {
         public string[] language = new String[] { "English", "Slovenščina", "Hrvatski", "German" };
-        int langFlag = 0;
+        int languageIndex = 0;
         int flash_model;
 
         /// <summary>
@@ -356,7 +356,7 @@ namespace BribeNix
 
             // The index is saved before the rebuild because InitializeComponent creates a new
             // combo box with no selection.
-            langFlag = comboBoxLanguage.SelectedIndex;
+            languageIndex = comboBoxLanguage.SelectedIndex;
             // The controls are cleared and re-created under the new UI culture so that
             // ApplyResources loads the localized texts and layout; the old ones are disposed at
             // the end.
@@ -382,7 +382,7 @@ namespace BribeNix
             // does not change SelectedIndex, so it does not recurse.
             InitializeComponent();
 
-            switch (langFlag)
+            switch (languageIndex)
             { 
                 case 0:
                     comboBoxLanguage.Text = language[0];
